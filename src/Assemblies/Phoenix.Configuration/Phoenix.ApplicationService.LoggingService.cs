@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.ApplicationService.LoggingService
+{
+    public interface ILogging
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.ApplicationService.UsageLoggingService
+{
+    public interface IApplicationUsageLogging
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.Configuration.HardwareAbstractionModel.Windows
+{
+    public sealed class AppSettingsProvider : IAppSettingsProvider
+    {
+    }
+}

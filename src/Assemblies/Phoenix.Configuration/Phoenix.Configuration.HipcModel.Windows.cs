@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.Configuration.HipcModel.Windows
+{
+    public sealed class AppSettingsProvider : IServiceConfigurationProvider
+    {
+    }
+}

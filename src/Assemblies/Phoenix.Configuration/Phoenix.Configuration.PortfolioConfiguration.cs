@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.Configuration.PortfolioConfiguration
+{
+    public interface IPortfolioConfigurationService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.Configuration.VariabilityModel.Windows
+{
+    public sealed class AppConfigProvider : IServiceConfigurationProvider
+    {
+    }
+}
