@@ -58,7 +58,7 @@ namespace DryIoc
 
         public void Register(Type serviceType, Type implementationType)
         {
-            this.services.Add(new ServiceDescriptor(serviceType, implementationType, ServiceLifetime.Transient));
+            this.services.Add(new ServiceDescriptor(serviceType, implementationType, Reuse.Transient));
         }
 
         public T Resolve<T>(object serviceKey = null, IfUnresolved ifUnresolved = IfUnresolved.Throw)
